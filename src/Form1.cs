@@ -403,7 +403,13 @@ namespace CW_Edge_Comparator {
 
         private void view_notes_Click(object sender, EventArgs e) {
             // The file name is relative, so it resolves against the current working directory.
-            System.Diagnostics.Process.Start("CW Edge Comparator Notes.pdf");
+            // Mono's shell execute never reaches xdg-open for a document, so it gets the file directly.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) {
+                System.Diagnostics.Process.Start("xdg-open", "\"CW Edge Comparator Notes.pdf\"");
+            }
+            else {
+                System.Diagnostics.Process.Start("CW Edge Comparator Notes.pdf");
+            }
         }
     }
 }
