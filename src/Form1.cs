@@ -31,14 +31,14 @@ namespace CW_Edge_Comparator {
 
             // One period holds fft_size / n_cycles samples. Defaults: 8192 / 4 = 2048 samples
             // spanning symbol plus spacing (40 ms).
-            double[] waveform = new double[(int)(fft_size / n_cycles)];
+            double[] waveform = new double[fft_size / n_cycles];
 
             double[] real = new double[2 * fft_size];
             double[] cplx = new double[2 * fft_size];
             double[] fft = new double[fft_size - 1];
 
             // Milliseconds per sample. Defaults: 4 * 40 / 8192 = 0.01953125 ms.
-            double Fstep = ((double)n_cycles) * sympluslow / fft_size;
+            double Fstep = n_cycles * sympluslow / fft_size;
             // The spacing is split evenly before and after the element, so nlow is forced even.
             // Defaults: 20 / 0.01953125 = 1024.
             int nlow = (int)((double)symbol_spacing.Value / Fstep);
@@ -105,7 +105,7 @@ namespace CW_Edge_Comparator {
             i = nlow_by_2_plus_tw_plus_nhold;
             k = 1;
             while (i < nlow_by_2_plus_tw_plus_nhold + tw) {
-                if (straight.Checked) { waveform[i] = 1.0 - (double)(k) / tw; }
+                if (straight.Checked) { waveform[i] = 1.0 - (double)k / tw; }
                 if (raised_cosine.Checked) { waveform[i] = 0.5 * (1.0 + Math.Cos(Math.PI * k / tw)); }
                 if (sigmoid.Checked) {
                     double val = (1.0 / (1.0 + Math.Exp(-tmp_expo)) - 0.5) * norm_fct_sigmoid;
@@ -179,8 +179,8 @@ namespace CW_Edge_Comparator {
 
             // Defaults: Fs = 8192 / 0.16 s = 51200 Hz, and Fstep1 = 6.25 Hz. L = -25600 + 6.25
             // matches the first reordered bin.
-            double Fs = ((double)fft_size) / ((double)n_cycles * sympluslow * 0.001);
-            double Fstep1 = 1.0 / ((double)n_cycles * sympluslow * 0.001);
+            double Fs = fft_size / (n_cycles * sympluslow * 0.001);
+            double Fstep1 = 1.0 / (n_cycles * sympluslow * 0.001);
             double L = -Fs / 2.0 + Fstep1;
 
             if (one_khz_bw.Checked == true) {
