@@ -221,7 +221,7 @@ namespace CW_Edge_Comparator {
         /// exactly tw long.
         /// </summary>
         private void gen_bh7(int size, double[] lead, double[] trail) {
-            double dx = 6.283185307179586 / (size - 1);
+            double dx = 2.0 * Math.PI / (size - 1);
 
             double x, y;
             double[] y2 = new double[size];
@@ -247,7 +247,7 @@ namespace CW_Edge_Comparator {
         /// Same split as gen_bh7, using the 4-term Blackman-Harris cosine sum.
         /// </summary>
         private void gen_bh4(int size, double[] lead, double[] trail) {
-            double dx = 6.283185307179586 / (size - 1);
+            double dx = 2.0 * Math.PI / (size - 1);
 
             double x;
             double[] y2 = new double[size];
