@@ -223,7 +223,7 @@ namespace CW_Edge_Comparator {
         private void gen_bh7(int size, double[] lead, double[] trail) {
             double dx = 2.0 * Math.PI / (size - 1);
 
-            double x, y;
+            double x;
             double[] y2 = new double[size];
             int i;
             for (i = 0; i < size; i++) {
@@ -295,8 +295,7 @@ namespace CW_Edge_Comparator {
                     }
 
                     w = (2 / Math.Sqrt(Math.PI)) * x * Math.Exp(-x2);
-                    v = w * sum;
-                    y[i] = v;
+                    y[i] = w * sum;
                 }
                 else {
                     term = 1.0;
