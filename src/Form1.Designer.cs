@@ -392,7 +392,7 @@ namespace CW_Edge_Comparator {
             0,
             0,
             0});
-            this.sigmoidexp.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            this.sigmoidexp.ValueChanged += new System.EventHandler(this.sigmoidexp_ValueChanged);
             // 
             // label4
             // 

@@ -390,7 +390,7 @@ namespace CW_Edge_Comparator {
         /// Copies the control into the field before recalculating, because calculate reads the
         /// field rather than the control.
         /// </summary>
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e) {
+        private void sigmoidexp_ValueChanged(object sender, EventArgs e) {
             sigmoid_exponent = (double)sigmoidexp.Value;
             calculate();
         }
